@@ -25,7 +25,7 @@ namespace linkextw
                 if (arrCommandLines.Length < 4)
                 {
                     throw new Exception("linkext -l [extension] [file type key name] [open command] [open parameters]" +
-                                        "linkext -r [extension] [file type key name]" +
+                                        "linkext -u [extension] [file type key name]" +
                                         "ex: linkext -l .add AddressBook_File \"c:\\Program Files\\AddressBook\\AddressBook.exe\" $1");
                 }
 
