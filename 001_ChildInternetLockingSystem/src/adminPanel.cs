@@ -793,10 +793,8 @@ namespace ChildInternetLockingSystem
 			con.Close();
 			//this is the number of records in the database        
 			MaxRows = ds.Tables["database1"].Rows.Count;
-			// inc starts at -1 even though row 0 is on screen, so the first forward step lands on
-			// 0 and shows the same row again. Until some navigation moves it, Commit does nothing
-			// and Update indexes row -1.
-			inc = -1;
+			// inc starts at 0, the row that is on screen.
+			inc = 0;
 			//dispaly the records
 			FirstName.Text = ds.Tables["database1"].Rows[0][1].ToString();
 			Surname.Text = ds.Tables["database1"].Rows[0][2].ToString();
@@ -823,8 +821,8 @@ namespace ChildInternetLockingSystem
 
 		private void btnFirst_Click(object sender, EventArgs e)
 		{
-			// Despite its name, this handler steps forward one record. With 3 rows, inc goes -1,
-			// 0, 1, 2, and then the message appears.
+			// Despite its name, this handler steps forward one record. With 3 rows, inc goes 0,
+			// 1, 2, and then the message appears.
 			if (inc != MaxRows - 1) {
 				inc += 1;
 				NavigateRecords();
@@ -836,8 +834,7 @@ namespace ChildInternetLockingSystem
 
 		private void btnPrevious_Click(object sender, EventArgs e)
 		{
-			// This stops at 0, so stepping back from the load state of -1 also reports First
-			// Record.
+			// This stops at 0, so stepping back from the first row reports First Record.
 			if (inc > 0) {
 				inc -= 1;
 				NavigateRecords();
@@ -870,8 +867,7 @@ namespace ChildInternetLockingSystem
 		{
 			//updates the Database with the new content of the textboxes
 			OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
-			// This writes the text boxes into the row at inc, so inc must be a valid index. At -1
-			// right after loading, the indexer throws.
+			// This writes the text boxes into the row at inc, the row that is on screen.
 			ds.Tables["database1"].Rows[inc][1] = FirstName.Text;
 			ds.Tables["database1"].Rows[inc][2] = Surname.Text;
 			ds.Tables["database1"].Rows[inc][3] = Email.Text;
