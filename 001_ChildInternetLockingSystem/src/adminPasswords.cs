@@ -13,23 +13,6 @@ namespace ChildInternetLockingSystem
 	public class adminPasswords : Form
 	{
 
-		//Form overrides dispose to clean up the component list.
-		[DebuggerNonUserCode()]
-		protected override void Dispose(bool disposing)
-		{
-			try
-			{
-				if (disposing && components != null)
-				{
-					components.Dispose();
-				}
-			}
-			finally
-			{
-				base.Dispose(disposing);
-			}
-		}
-
 		//NOTE: The following procedure is required by the Windows Form Designer
 		//It can be modified using the Windows Form Designer.  
 		//Do not modify it using the code editor.
@@ -121,7 +104,5 @@ namespace ChildInternetLockingSystem
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
 		}
-
-		private System.ComponentModel.IContainer components;
 	}
 }
