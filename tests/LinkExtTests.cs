@@ -66,15 +66,21 @@ namespace Tests
             Assert.Null(Run("-u " + Ext + " " + Type));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(Ext));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(Type));
+
+            // A type key that is already gone does not stop the extension from being unlinked.
+            Run("-l " + Ext + " " + Type + " prog");
+            Registry.ClassesRoot.DeleteSubKeyTree(Type);
+            Assert.Null(Run("-u " + Ext + " " + Type));
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(Ext));
         }
 
         [Fact]
-        public void UnlinkOfAnotherTypeKeepsTheExtension()
+        public void UnlinkOfAnotherTypeKeepsTheExtensionAndBothTypes()
         {
             Run("-l " + Ext + " " + OtherType + " prog");
             Run("-l " + Ext + " " + Type + " prog");
             Assert.Null(Run("-u " + Ext + " " + OtherType));
-            Assert.Null(Registry.ClassesRoot.OpenSubKey(OtherType));
+            Assert.Equal(OtherType, Default(OtherType));
             Assert.Equal(Type, Default(Ext));
         }
 

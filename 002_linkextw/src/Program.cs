@@ -64,11 +64,9 @@ namespace linkextw
                 if (strFileTypeKeyName != null && strFileTypeKeyName == args[3])
                 {
                     Registry.ClassesRoot.DeleteSubKeyTree(args[2]);
+                    // The file type key may already be gone; the extension is unlinked all the same.
+                    Registry.ClassesRoot.DeleteSubKeyTree(args[3], false);
                 }
-                
-                // The file type key is removed whenever the extension key exists, whichever type
-                // that key named.
-                Registry.ClassesRoot.DeleteSubKeyTree(args[3]);
             }
         }
 
@@ -93,8 +91,8 @@ namespace linkextw
             // The file type name also serves as its description.
             keFileType.SetValue("", args[3]);  //the description of the file type
             RegistryKey keShell = keFileType.CreateSubKey("Shell");
-            keShell = keShell.CreateSubKey("Open");
-            keShell = keShell.CreateSubKey("Command");
+            RegistryKey keOpen = keShell.CreateSubKey("Open");
+            RegistryKey keCommand = keOpen.CreateSubKey("Command");
 
             string strValue = "";
             // Every argument from index 4 on is wrapped in quotes and joined by single spaces, so
@@ -109,8 +107,11 @@ namespace linkextw
 
             // This is the Shell\Open\Command default value, the command the shell runs to open the
             // file.
-            keShell.SetValue("", strValue);    //the file type actions
+            keCommand.SetValue("", strValue);    //the file type actions
 
+            keCommand.Close();
+            keOpen.Close();
+            keShell.Close();
             keFileType.Close();
         }
     }
