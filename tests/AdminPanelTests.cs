@@ -128,6 +128,33 @@ namespace Tests
             Assert.Equal(new[] { "New Record added to the Database" }, Click(panel, "btnCommit"));
             var row = Sql("SELECT SurName, Postcode FROM tblContacts WHERE FirstName = @p0", "Dan").Single();
             Assert.Equal(new object[] { "Fourth", "ZZ9 9ZZ" }, row);
+
+            // The committed contact stays the one on screen for Update and Delete.
+            panel.Controls["FirstName"].Text = "Danny";
+            Assert.Equal(new[] { "Data updated" }, Click(panel, "btnUpdate"));
+            Assert.Equal(new[] { "Jane", "Bob", "Cara", "Danny" }, FirstNames());
+            Click(panel, "btnDelete", DialogResult.Yes);
+            Assert.Equal(new[] { "Jane", "Bob", "Cara" }, FirstNames());
+        }
+
+        [Fact]
+        public void DeletingTheLastContactOrOpeningOnNoneLeavesThePanelReadyToAdd()
+        {
+            Sql("DELETE FROM tblContacts WHERE FirstName <> @p0", "Jane");
+            var single = new adminPanel();
+            single.Show();
+            Click(single, "btnDelete", DialogResult.Yes);
+            Assert.Empty(FirstNames());
+            Assert.Equal("", single.Controls["FirstName"].Text);
+            Assert.False(single.Controls["btnDelete"].Enabled);
+
+            var empty = new adminPanel();
+            empty.Show();
+            Click(empty, "btnClear");
+            Click(empty, "btnLast");
+            empty.Controls["FirstName"].Text = "Eve";
+            Assert.Equal(new[] { "New Record added to the Database" }, Click(empty, "btnCommit"));
+            Assert.Equal(new[] { "Eve" }, FirstNames());
         }
 
         [Fact]

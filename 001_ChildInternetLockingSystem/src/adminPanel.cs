@@ -795,6 +795,11 @@ namespace ChildInternetLockingSystem
 			MaxRows = ds.Tables["database1"].Rows.Count;
 			// inc starts at 0, the row that is on screen.
 			inc = 0;
+			// An empty table has no row 0 to show, so the panel opens ready to add the first contact.
+			if (MaxRows == 0) {
+				btnAddNew_Click(sender, e);
+				return;
+			}
 			//dispaly the records
 			FirstName.Text = ds.Tables["database1"].Rows[0][1].ToString();
 			Surname.Text = ds.Tables["database1"].Rows[0][2].ToString();
@@ -810,6 +815,13 @@ namespace ChildInternetLockingSystem
 			// Columns 1 to 7 are used by position, so the table's column order must stay
 			// FirstName, SurName, Email, Address1, Address2, Postcode, PhoneNumber. Column 0 is
 			// never shown or written here.
+			// With no rows left, as after deleting the last one, the boxes are cleared for a new
+			// contact, which Commit adds as row 0.
+			if (MaxRows == 0) {
+				inc = 0;
+				btnAddNew_Click(null, EventArgs.Empty);
+				return;
+			}
 			FirstName.Text = ds.Tables["database1"].Rows[inc][1].ToString();
 			Surname.Text = ds.Tables["database1"].Rows[inc][2].ToString();
 			Email.Text = ds.Tables["database1"].Rows[inc][3].ToString();
@@ -935,6 +947,11 @@ namespace ChildInternetLockingSystem
 				// of the end.
 				MaxRows += 1;
 				da.Update(ds, "database1");
+				// The new contact is the one on screen. Reading the table back gives it the ID the
+				// database chose, by which Update and Delete find its row.
+				inc = MaxRows - 1;
+				ds.Tables["database1"].Clear();
+				da.Fill(ds, "database1");
 				Interaction.MsgBox("New Record added to the Database");
 				btnCommit.Enabled = false;
 				btnAddNew.Enabled = true;
@@ -957,7 +974,7 @@ namespace ChildInternetLockingSystem
 				ds.Tables["database1"].Rows[inc].Delete();
 				MaxRows -= 1;
 				// Returning to row 0 avoids pointing at the removed row. If the last remaining row
-				// was deleted, there is no row 0 and NavigateRecords fails.
+				// was deleted, NavigateRecords clears the boxes for a new contact instead.
 				inc = 0;
 				da.Update(ds, "database1");
 				NavigateRecords();
