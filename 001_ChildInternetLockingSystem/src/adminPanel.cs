@@ -795,9 +795,10 @@ namespace ChildInternetLockingSystem
 			MaxRows = ds.Tables["database1"].Rows.Count;
 			// inc starts at 0, the row that is on screen.
 			inc = 0;
-			// An empty table has no row 0 to show, so the panel opens ready to add the first contact.
+			// An empty table has no row 0 to show; NavigateRecords then readies the panel for the
+			// first contact.
 			if (MaxRows == 0) {
-				btnAddNew_Click(sender, e);
+				NavigateRecords();
 				return;
 			}
 			//dispaly the records
