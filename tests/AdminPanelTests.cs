@@ -104,12 +104,12 @@ namespace Tests
         public void ButtonsStepThroughTheContacts()
         {
             Assert.Equal(new[] { "First Record" }, Click(panel, "btnPrevious"));
-            Click(panel, "btnFirst");
-            Assert.Equal("Bob", Box("FirstName"));
-            Click(panel, "btnFirst");
-            Assert.Equal("Cara", Box("FirstName"));
-            Assert.Equal(new[] { "No More Rows" }, Click(panel, "btnFirst"));
             Click(panel, "btnNext");
+            Assert.Equal("Bob", Box("FirstName"));
+            Click(panel, "btnNext");
+            Assert.Equal("Cara", Box("FirstName"));
+            Assert.Equal(new[] { "No More Rows" }, Click(panel, "btnNext"));
+            Click(panel, "btnFirst");
             Assert.Equal("Jane", Box("FirstName"));
             Click(panel, "btnLast");
             Assert.Equal("Cara", Box("FirstName"));
@@ -160,7 +160,7 @@ namespace Tests
         [Fact]
         public void CancelRestoresTheButtonsAndTheFirstContact()
         {
-            Click(panel, "btnFirst");
+            Click(panel, "btnNext");
             Click(panel, "btnAddNew");
             Assert.False(panel.Controls["btnUpdate"].Enabled);
             Click(panel, "btnClear");
@@ -182,7 +182,7 @@ namespace Tests
         [Fact]
         public void DeleteAsksAndRemovesTheShownContactOnlyOnYes()
         {
-            Click(panel, "btnFirst");
+            Click(panel, "btnNext");
             Assert.Equal(new[] { "Do you really want to Delete this Record?", "Operation Cancelled" }, Click(panel, "btnDelete", DialogResult.No));
             Assert.Equal(new[] { "Jane", "Bob", "Cara" }, FirstNames());
             Assert.Equal(new[] { "Do you really want to Delete this Record?" }, Click(panel, "btnDelete", DialogResult.Yes));

@@ -48,9 +48,9 @@ namespace ChildInternetLockingSystem
 			this.Label1 = new System.Windows.Forms.Label();
 			this.FirstName = new System.Windows.Forms.TextBox();
 			this.Surname = new System.Windows.Forms.TextBox();
-			this.btnNext = new System.Windows.Forms.Button();
-			this.btnPrevious = new System.Windows.Forms.Button();
 			this.btnFirst = new System.Windows.Forms.Button();
+			this.btnPrevious = new System.Windows.Forms.Button();
+			this.btnNext = new System.Windows.Forms.Button();
 			this.btnLast = new System.Windows.Forms.Button();
 			this.btnAddNew = new System.Windows.Forms.Button();
 			this.btnCommit = new System.Windows.Forms.Button();
@@ -100,14 +100,14 @@ namespace ChildInternetLockingSystem
 			this.Surname.Size = new System.Drawing.Size(188, 20);
 			this.Surname.TabIndex = 1;
 			//
-			//btnNext
+			//btnFirst
 			//
-			this.btnNext.Location = new System.Drawing.Point(125, 240);
-			this.btnNext.Name = "btnNext";
-			this.btnNext.Size = new System.Drawing.Size(36, 23);
-			this.btnNext.TabIndex = 7;
-			this.btnNext.Text = "<<";
-			this.btnNext.UseVisualStyleBackColor = true;
+			this.btnFirst.Location = new System.Drawing.Point(125, 240);
+			this.btnFirst.Name = "btnFirst";
+			this.btnFirst.Size = new System.Drawing.Size(36, 23);
+			this.btnFirst.TabIndex = 7;
+			this.btnFirst.Text = "<<";
+			this.btnFirst.UseVisualStyleBackColor = true;
 			//
 			//btnPrevious
 			//
@@ -118,14 +118,14 @@ namespace ChildInternetLockingSystem
 			this.btnPrevious.Text = "<";
 			this.btnPrevious.UseVisualStyleBackColor = true;
 			//
-			//btnFirst
+			//btnNext
 			//
-			this.btnFirst.Location = new System.Drawing.Point(207, 240);
-			this.btnFirst.Name = "btnFirst";
-			this.btnFirst.Size = new System.Drawing.Size(36, 23);
-			this.btnFirst.TabIndex = 9;
-			this.btnFirst.Text = ">";
-			this.btnFirst.UseVisualStyleBackColor = true;
+			this.btnNext.Location = new System.Drawing.Point(207, 240);
+			this.btnNext.Name = "btnNext";
+			this.btnNext.Size = new System.Drawing.Size(36, 23);
+			this.btnNext.TabIndex = 9;
+			this.btnNext.Text = ">";
+			this.btnNext.UseVisualStyleBackColor = true;
 			//
 			//btnLast
 			//
@@ -354,9 +354,9 @@ namespace ChildInternetLockingSystem
 			this.Controls.Add(this.btnCommit);
 			this.Controls.Add(this.btnAddNew);
 			this.Controls.Add(this.btnLast);
-			this.Controls.Add(this.btnFirst);
-			this.Controls.Add(this.btnPrevious);
 			this.Controls.Add(this.btnNext);
+			this.Controls.Add(this.btnPrevious);
+			this.Controls.Add(this.btnFirst);
 			this.Controls.Add(this.Surname);
 			this.Controls.Add(this.FirstName);
 			this.Controls.Add(this.Label1);
@@ -401,20 +401,20 @@ namespace ChildInternetLockingSystem
 			set { _Surname = value; }
 		}
 
-		internal virtual System.Windows.Forms.Button btnNext {
+		internal virtual System.Windows.Forms.Button btnFirst {
 			[DebuggerNonUserCode()]
-			get { return _btnNext; }
+			get { return _btnFirst; }
 			[MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
 			set {
 				// The Click wiring for each button lives in its property setter, so assigning the
 				// button in InitializeComponent is what connects it to its handler.
-				EventHandler eventHandler = this.btnNext_Click;
-				if (_btnNext != null) {
-					_btnNext.Click -= eventHandler;
+				EventHandler eventHandler = this.btnFirst_Click;
+				if (_btnFirst != null) {
+					_btnFirst.Click -= eventHandler;
 				}
-				_btnNext = value;
-				if (_btnNext != null) {
-					_btnNext.Click += eventHandler;
+				_btnFirst = value;
+				if (_btnFirst != null) {
+					_btnFirst.Click += eventHandler;
 				}
 			}
 		}
@@ -435,18 +435,18 @@ namespace ChildInternetLockingSystem
 			}
 		}
 
-		internal virtual System.Windows.Forms.Button btnFirst {
+		internal virtual System.Windows.Forms.Button btnNext {
 			[DebuggerNonUserCode()]
-			get { return _btnFirst; }
+			get { return _btnNext; }
 			[MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
 			set {
-				EventHandler eventHandler = this.btnFirst_Click;
-				if (_btnFirst != null) {
-					_btnFirst.Click -= eventHandler;
+				EventHandler eventHandler = this.btnNext_Click;
+				if (_btnNext != null) {
+					_btnNext.Click -= eventHandler;
 				}
-				_btnFirst = value;
-				if (_btnFirst != null) {
-					_btnFirst.Click += eventHandler;
+				_btnNext = value;
+				if (_btnNext != null) {
+					_btnNext.Click += eventHandler;
 				}
 			}
 		}
@@ -832,10 +832,10 @@ namespace ChildInternetLockingSystem
 			PhoneNumber.Text = ds.Tables["database1"].Rows[inc][7].ToString();
 		}
 
-		private void btnFirst_Click(object sender, EventArgs e)
+		private void btnNext_Click(object sender, EventArgs e)
 		{
-			// Despite its name, this handler steps forward one record. With 3 rows, inc goes 0,
-			// 1, 2, and then the message appears.
+			// This steps forward one record. With 3 rows, inc goes 0, 1, 2, and then the message
+			// appears.
 			if (inc != MaxRows - 1) {
 				inc += 1;
 				NavigateRecords();
@@ -858,8 +858,7 @@ namespace ChildInternetLockingSystem
 
 		private void btnLast_Click(object sender, EventArgs e)
 		{
-			// Despite its name, this handler jumps to the last row and does nothing if already
-			// there.
+			// This jumps to the last row and does nothing if already there.
 			if (inc != MaxRows - 1) {
 				inc = MaxRows - 1;
 				NavigateRecords();
@@ -867,9 +866,9 @@ namespace ChildInternetLockingSystem
 
 		}
 
-		private void btnNext_Click(object sender, EventArgs e)
+		private void btnFirst_Click(object sender, EventArgs e)
 		{
-			// Despite its name, this handler jumps to row 0 and does nothing if already there.
+			// This jumps to row 0 and does nothing if already there.
 			if (inc != 0) {
 				inc = 0;
 				NavigateRecords();
@@ -1079,12 +1078,12 @@ namespace ChildInternetLockingSystem
 		private System.Windows.Forms.TextBox _FirstName;
 		[AccessedThroughProperty("Surname")]
 		private System.Windows.Forms.TextBox _Surname;
-		[AccessedThroughProperty("btnNext")]
-		private System.Windows.Forms.Button _btnNext;
-		[AccessedThroughProperty("btnPrevious")]
-		private System.Windows.Forms.Button _btnPrevious;
 		[AccessedThroughProperty("btnFirst")]
 		private System.Windows.Forms.Button _btnFirst;
+		[AccessedThroughProperty("btnPrevious")]
+		private System.Windows.Forms.Button _btnPrevious;
+		[AccessedThroughProperty("btnNext")]
+		private System.Windows.Forms.Button _btnNext;
 		[AccessedThroughProperty("btnLast")]
 		private System.Windows.Forms.Button _btnLast;
 		[AccessedThroughProperty("btnAddNew")]
