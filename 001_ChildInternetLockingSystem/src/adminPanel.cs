@@ -566,8 +566,8 @@ namespace ChildInternetLockingSystem
 			get { return _Email; }
 			[MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
 			set {
-				// Email's TextChanged goes to txtTimer_TextChanged, whose body is empty.
-				EventHandler eventHandler = this.txtTimer_TextChanged;
+				// Email_TextChanged, like the FirstName box's handler, has an empty body.
+				EventHandler eventHandler = this.Email_TextChanged;
 				if (_Email != null) {
 					_Email.TextChanged -= eventHandler;
 				}
@@ -771,7 +771,7 @@ namespace ChildInternetLockingSystem
 			}
 		}
 
-		private void Form_1_Load(object sender, EventArgs e)
+		private void adminPanel_Load(object sender, EventArgs e)
 		{
 			//maximise the form when it loads
 			this.WindowState = FormWindowState.Maximized;
@@ -995,7 +995,7 @@ namespace ChildInternetLockingSystem
 		{
 		}
 
-		private void txtTimer_TextChanged(object sender, EventArgs e)
+		private void Email_TextChanged(object sender, EventArgs e)
 		{
 		}
 
@@ -1058,13 +1058,13 @@ namespace ChildInternetLockingSystem
 			// Load is hooked before the controls and data objects exist. This works because the
 			// event fires only when the form is shown, after the constructor has created con and
 			// ds.
-			Load += new System.EventHandler(Form_1_Load);
+			Load += new System.EventHandler(adminPanel_Load);
 			__ENCAddToList(this);
 
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
 
-			// con and ds must be created before Load runs, since Form_1_Load uses them without
+			// con and ds must be created before Load runs, since adminPanel_Load uses them without
 			// checks.
 			con = new OleDbConnection();
 			ds = new System.Data.DataSet();
