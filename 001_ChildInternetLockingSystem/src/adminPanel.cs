@@ -79,7 +79,7 @@ namespace ChildInternetLockingSystem
 			//Label1
 			//
 			this.Label1.AutoSize = true;
-			this.Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+			this.Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label1.Location = new System.Drawing.Point(134, 9);
 			this.Label1.Name = "Label1";
 			this.Label1.Size = new System.Drawing.Size(186, 20);
@@ -730,44 +730,33 @@ namespace ChildInternetLockingSystem
 			}
 		}
 
-		private static global::System.Collections.Generic.List<WeakReference> __ENCList = new global::System.Collections.Generic.List<WeakReference>();
+		private static List<WeakReference> __ENCList = new List<WeakReference>();
 		[DebuggerNonUserCode()]
 		private static void __ENCAddToList(object value)
 		{
-			{
-				global::System.Collections.Generic.List<WeakReference> obj = __ENCList;
-				bool tmp2 = false;
-				// The ref flag records whether the lock was taken, so the finally block exits only
-				// a monitor this thread actually entered.
-				global::System.Threading.Monitor.Enter(obj, ref tmp2);
-				try {
-					// The list is compacted only when full. Live entries slide to the front and
-					// dead ones are cut off, so with capacity 4 and two dead references, two slots
-					// are freed before the add instead of the list growing to 8.
-					if (__ENCList.Count == __ENCList.Capacity) {
-						int newIndex = 0;
-						int lastIndex = __ENCList.Count - 1;
-						for (int i = 0; i <= lastIndex; i++) {
-							if ((__ENCList[i].IsAlive)) {
-								if (i != newIndex) {
-									__ENCList[newIndex] = __ENCList[i];
-								}
-								newIndex += 1;
+			lock (__ENCList) {
+				// The list is compacted only when full. Live entries slide to the front and dead
+				// ones are cut off, so with capacity 4 and two dead references, two slots are freed
+				// before the add instead of the list growing to 8.
+				if (__ENCList.Count == __ENCList.Capacity) {
+					int newIndex = 0;
+					int lastIndex = __ENCList.Count - 1;
+					for (int i = 0; i <= lastIndex; i++) {
+						if (__ENCList[i].IsAlive) {
+							if (i != newIndex) {
+								__ENCList[newIndex] = __ENCList[i];
 							}
+							newIndex += 1;
 						}
-						__ENCList.RemoveRange(newIndex, __ENCList.Count - newIndex);
-						// Shrinking Capacity to Count means the next add after a compaction that
-						// freed nothing grows the list normally.
-						__ENCList.Capacity = __ENCList.Count;
 					}
-					// A weak reference lets closed forms be collected even though they were
-					// registered here.
-					__ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
-				} finally {
-					if (tmp2) {
-						global::System.Threading.Monitor.Exit(obj);
-					}
+					__ENCList.RemoveRange(newIndex, __ENCList.Count - newIndex);
+					// Shrinking Capacity to Count means the next add after a compaction that freed
+					// nothing grows the list normally.
+					__ENCList.Capacity = __ENCList.Count;
 				}
+				// A weak reference lets closed forms be collected even though they were
+				// registered here.
+				__ENCList.Add(new WeakReference(value));
 			}
 		}
 
@@ -925,7 +914,7 @@ namespace ChildInternetLockingSystem
 		private void btnCommit_Click(object sender, EventArgs e)
 		{
 			//Commiting a record into the Database
-			if ((inc != -1)) {
+			if (inc != -1) {
 				// The builder must exist before da.Update below, otherwise the adapter has no
 				// INSERT command for the new row.
 				OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
