@@ -52,13 +52,13 @@ namespace linkextw
 
         static private void UnlinkExtension(string[] args)
         {
-            RegistryKey keMime = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(args[2], RegistryKeyPermissionCheck.ReadWriteSubTree);
-            if (keMime != null)
+            RegistryKey keExtension = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(args[2], RegistryKeyPermissionCheck.ReadWriteSubTree);
+            if (keExtension != null)
             {
                 // The extension key's default value names the file type it is linked to. The key
                 // is closed before any deletion.
-                string strFileTypeKeyName = keMime.GetValue("") as string;
-                keMime.Close();
+                string strFileTypeKeyName = keExtension.GetValue("") as string;
+                keExtension.Close();
 
                 //only if the extension is linked with this application 
                 if (strFileTypeKeyName != null && strFileTypeKeyName == args[3])
@@ -73,11 +73,11 @@ namespace linkextw
         static private void LinkExtension(string[] args)
         {
             //set the default value of the subkey        
-            RegistryKey keMime = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(args[2]);
+            RegistryKey keExtension = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(args[2]);
             // The empty name sets the key's default value, which links the extension to the file
             // type key.
-            keMime.SetValue("", args[3]);
-            keMime.Close();
+            keExtension.SetValue("", args[3]);
+            keExtension.Close();
 
 
             // Create the key with the association file type identifier as its name.
